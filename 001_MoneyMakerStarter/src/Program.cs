@@ -1,0 +1,29 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+namespace MoneyMakerStarter
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            ProcessStartInfo StartInfo = new ProcessStartInfo();
+            StartInfo.UseShellExecute = true;
+            StartInfo.WorkingDirectory = System.Environment.CurrentDirectory;
+            // The tool is resolved against the current folder, not the launcher's own folder.
+            StartInfo.FileName = System.Environment.CurrentDirectory + "\\Lottery Money Maker.exe";
+            // The "runas" verb asks Windows for elevation, which only works with shell execute on;
+            // refusing the prompt throws, and the catch swallows it.
+            StartInfo.Verb = "runas";
+            try
+            {
+                Process.Start(StartInfo);
+            }
+            catch
+            {
+                return;
+            }
+            Application.Exit();
+        }
+    }
+}

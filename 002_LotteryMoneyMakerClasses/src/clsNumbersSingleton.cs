@@ -1,0 +1,117 @@
+using System;
+using System.Collections;
+
+namespace Lottery_Money_Maker.Classes
+{
+    /// <summary>
+    /// GetInstance creates the instance lazily without locking, and the public constructor still
+    /// allows other instances.
+    /// </summary>
+    class clsNumbersSingleton : object
+    {       //Singleton ~Class
+        public clsNumbersSingleton()
+        {
+            
+        }
+        private static clsNumbersSingleton uniqueInstance;
+
+        public static clsNumbersSingleton GetInstance()
+        {
+            if (uniqueInstance == null)
+            {
+                uniqueInstance = new clsNumbersSingleton();
+            }
+            return uniqueInstance;
+        }
+
+        private int m_iMin,
+                    m_iMax,
+                    m_iAmt;
+
+        public int iMin
+        {
+            get
+            {
+                return m_iMin;
+            }
+            set
+            {
+                m_iMin = value;
+            }
+        }
+        public int iMax
+        {
+            get
+            {
+                return m_iMax;
+            }
+            set
+            {
+                m_iMax = value;
+            }
+        }
+        public int iAmt
+        {
+            get
+            {
+                return m_iAmt;
+            }
+            set
+            {
+                m_iAmt = value;
+            }
+        }
+
+        public ArrayList MakeNumbers()
+        {
+            DateTime dt = DateTime.Now;
+            // The seed is only the current second (0 to 59), so calls within the same second give
+            // the same sequence.
+            int iSeed = dt.Second;
+            ArrayList al = new ArrayList();
+            long IntArySize = Convert.ToInt64(m_iAmt);
+            
+            //if an xback number is indicated we cant go below one.
+            if ((m_iMin == 0) && (m_iMax > 20))
+            {
+                m_iMin = 1;
+            }
+            al = BothBoundsRandoms(iSeed, Convert.ToDouble(m_iMin.ToString()), Convert.ToDouble(m_iMax.ToString()), IntArySize);
+
+            return al;
+        }
+
+        private ArrayList BothBoundsRandoms(int seed, double lower, double upper, long intArrySize)
+        {
+            Random random = new Random(seed);
+            ArrayList al = new ArrayList();
+            string[] results = new string[intArrySize];
+
+            for (int i = 0; i < intArrySize; i++)
+            {
+                // Random.Next excludes the upper bound, so with min 1 and max 49 values run from 1
+                // to 48.
+                results[i] = Convert.ToString(random.Next(Convert.ToInt32(lower), Convert.ToInt32(upper)));
+                // Ranges of 20 or less allow repeats; larger ranges reject duplicates.
+                if (m_iMax <= 20)
+                {
+                    al.Add(results[i]);
+                }
+                else
+                {
+                    if (al.Contains(results[i]))
+                    {
+                        // A duplicate repeats this slot; if iAmt exceeds the number of distinct
+                        // values in the range, this loop never ends.
+                        i -= 1;
+                    }
+                    else
+                    {
+                        al.Add(results[i]);
+                    }
+                }
+            }
+            return al;
+        }
+    }
+}
