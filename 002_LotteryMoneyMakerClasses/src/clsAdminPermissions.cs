@@ -40,11 +40,10 @@ namespace Lottery_Money_Maker.Classes
             {
                 Process newProcess = Process.Start(processInfo);
 
-                // Any positive timeout waits a fixed 30000 ms, so the value passed only selects
-                // bounded or unbounded waiting.
+                // A positive timeout waits that many milliseconds for the elevated process.
                 if (timeout > 0)
                 {
-                    if (!newProcess.WaitForExit(30000))
+                    if (!newProcess.WaitForExit(timeout))
                     {
                         // A process still running after the wait is killed and counted as a
                         // failure.

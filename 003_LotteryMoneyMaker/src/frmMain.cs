@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Lottery_Money_Maker
+{
+    public partial class frmMain : Form
+    {
+        public frmMain()
+        {
+            InitializeComponent();
+        }
+    }
+}
