@@ -65,9 +65,8 @@ namespace Lottery_Money_Maker.Classes
         public ArrayList MakeNumbers()
         {
             DateTime dt = DateTime.Now;
-            // The seed is only the current second (0 to 59), so calls within the same second give
-            // the same sequence.
-            int iSeed = dt.Second;
+            // The seed is the clock's ticks, so draws in the same second still differ.
+            int iSeed = unchecked((int)dt.Ticks);
             ArrayList al = new ArrayList();
             long IntArySize = Convert.ToInt64(m_iAmt);
             
@@ -89,9 +88,8 @@ namespace Lottery_Money_Maker.Classes
 
             for (int i = 0; i < intArrySize; i++)
             {
-                // Random.Next excludes the upper bound, so with min 1 and max 49 values run from 1
-                // to 48.
-                results[i] = Convert.ToString(random.Next(Convert.ToInt32(lower), Convert.ToInt32(upper)));
+                // Random.Next excludes its upper bound, so one is added to make iMax drawable.
+                results[i] = Convert.ToString(random.Next(Convert.ToInt32(lower), Convert.ToInt32(upper) + 1));
                 // Ranges of 20 or less allow repeats; larger ranges reject duplicates.
                 if (m_iMax <= 20)
                 {
