@@ -15,6 +15,7 @@ public class NumbersTests
     [Fact]
     public void MainWindowDrawsSixDistinctNumbersFromOneToFortyNineAndAnotherDrawNextTime()
     {
+        clsLicenseKeySingleton.GetInstance().AddKey(LicenseTests.ListedKey);
         using (frmMain form = new frmMain())
         {
             form.Show();

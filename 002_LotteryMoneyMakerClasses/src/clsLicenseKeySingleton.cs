@@ -115,22 +115,30 @@ namespace Lottery_Money_Maker.Classes
             {
                 string securityIdentifier = Environment.UserDomainName + "\\" + Environment.UserName;
                 RegistrySecurity regSec = new RegistrySecurity();
-                // The first rule gives the everyday rights for reading and writing values and
-                // subkeys. InheritanceFlags.None means the rule covers only this key itself, not
-                // the subkeys created under it.
-                regSec.AddAccessRule(new RegistryAccessRule(securityIdentifier,
-                                        RegistryRights.QueryValues | RegistryRights.SetValue | RegistryRights.CreateSubKey |
-                                        RegistryRights.EnumerateSubKeys | RegistryRights.Notify | RegistryRights.ReadPermissions,
-                                        InheritanceFlags.None,
-                                        PropagationFlags.None,
-                                        AccessControlType.Allow));
-                // The second rule adds Delete and ChangePermissions, so the same user can later
-                // remove the key or rewrite its access list.
-                regSec.AddAccessRule(new RegistryAccessRule(securityIdentifier,
-                                        RegistryRights.Delete | RegistryRights.ChangePermissions,
-                                        InheritanceFlags.None,
-                                        PropagationFlags.None,
-                                        AccessControlType.Allow));
+                try
+                {
+                    // The first rule gives the everyday rights for reading and writing values and
+                    // subkeys. InheritanceFlags.None means the rule covers only this key itself, not
+                    // the subkeys created under it.
+                    regSec.AddAccessRule(new RegistryAccessRule(securityIdentifier,
+                                            RegistryRights.QueryValues | RegistryRights.SetValue | RegistryRights.CreateSubKey |
+                                            RegistryRights.EnumerateSubKeys | RegistryRights.Notify | RegistryRights.ReadPermissions,
+                                            InheritanceFlags.None,
+                                            PropagationFlags.None,
+                                            AccessControlType.Allow));
+                    // The second rule adds Delete and ChangePermissions, so the same user can later
+                    // remove the key or rewrite its access list.
+                    regSec.AddAccessRule(new RegistryAccessRule(securityIdentifier,
+                                            RegistryRights.Delete | RegistryRights.ChangePermissions,
+                                            InheritanceFlags.None,
+                                            PropagationFlags.None,
+                                            AccessControlType.Allow));
+                }
+                catch (System.Security.Principal.IdentityNotMappedException)
+                {
+                    // The account has no SID here (as under Mono), so the key is created without
+                    // the access list.
+                }
 
                 RegistryKey regParent = null;
                 try
@@ -167,12 +175,12 @@ namespace Lottery_Money_Maker.Classes
         {
             try
             {
-                // Keeps everything before the last backslash to get the executable's folder. For
+                // Keeps everything before the last directory separator to get the executable's folder. For
                 // example, "C:\Apps\lmm.exe" becomes "C:\Apps", and the result here is
                 // "C:\Apps\License.txt". The file therefore lives in the install folder, which
                 // must be writable.
                 string appPath = Application.ExecutablePath;
-                int index = appPath.LastIndexOf("\\");
+                int index = appPath.LastIndexOf(Path.DirectorySeparatorChar);
                 appPath = appPath.Substring(0, index);
 
                 appPath += "\\License.txt";
@@ -223,7 +231,7 @@ namespace Lottery_Money_Maker.Classes
             try
             {
                 string appPath = Application.ExecutablePath;
-                int index = appPath.LastIndexOf("\\");
+                int index = appPath.LastIndexOf(Path.DirectorySeparatorChar);
                 appPath = appPath.Substring(0, index);
 
                 appPath += "\\License.txt";
@@ -259,7 +267,7 @@ namespace Lottery_Money_Maker.Classes
             try
             {
                 string appPath = Application.ExecutablePath;
-                int index = appPath.LastIndexOf("\\");
+                int index = appPath.LastIndexOf(Path.DirectorySeparatorChar);
                 appPath = appPath.Substring(0, index);
 
                 appPath += "\\LicenseDate.txt";
@@ -347,7 +355,7 @@ namespace Lottery_Money_Maker.Classes
             try
             {
                 string appPath = Application.ExecutablePath;
-                int index = appPath.LastIndexOf("\\");
+                int index = appPath.LastIndexOf(Path.DirectorySeparatorChar);
                 appPath = appPath.Substring(0, index);
 
                 appPath += "\\LicenseDate.txt";

@@ -109,6 +109,8 @@ namespace Lottery_Money_Maker
             this.Controls.Add(this.lstNumbers);
             this.Name = "frmMain";
             this.Text = "Lottery Money Maker";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmMain_FormClosed);
+            this.Load += new System.EventHandler(this.frmMain_Load);
             ((System.ComponentModel.ISupportInitialize)(this.nudMin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudMax)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.nudAmt)).EndInit();
