@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Lottery_Money_Maker;
 using Lottery_Money_Maker.Classes;
@@ -56,5 +57,19 @@ public class NumbersTests
         string[] drawn = numbers.MakeNumbers().Cast<string>().ToArray();
         Assert.Equal(29, drawn.Distinct().Count());
         Assert.All(drawn, n => Assert.InRange(int.Parse(n), 1, 30));
+    }
+
+    [Fact]
+    public void AboveTwentyAskingForMoreThanTheRangeHoldsDrawsEachNumberOnce()
+    {
+        clsNumbersSingleton numbers = clsNumbersSingleton.GetInstance();
+        numbers.iMin = 1;
+        numbers.iMax = 25;
+        numbers.iAmt = 26;
+        Task<System.Collections.ArrayList> draw = Task.Run(() => numbers.MakeNumbers());
+        Assert.True(draw.Wait(10000), "the draw did not end");
+        string[] drawn = draw.Result.Cast<string>().ToArray();
+        Assert.Equal(25, drawn.Length);
+        Assert.Equal(Enumerable.Range(1, 25).Select(n => n.ToString()), drawn.OrderBy(int.Parse));
     }
 }

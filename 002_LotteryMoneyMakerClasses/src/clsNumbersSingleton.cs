@@ -99,8 +99,11 @@ namespace Lottery_Money_Maker.Classes
                 {
                     if (al.Contains(results[i]))
                     {
-                        // A duplicate repeats this slot; if iAmt exceeds the number of distinct
-                        // values in the range, this loop never ends.
+                        // A duplicate repeats this slot, until every value in the range is drawn.
+                        if (al.Count > upper - lower)
+                        {
+                            break;
+                        }
                         i -= 1;
                     }
                     else
