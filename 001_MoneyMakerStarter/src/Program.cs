@@ -10,8 +10,8 @@ namespace MoneyMakerStarter
             ProcessStartInfo StartInfo = new ProcessStartInfo();
             StartInfo.UseShellExecute = true;
             StartInfo.WorkingDirectory = System.Environment.CurrentDirectory;
-            // The tool is resolved against the current folder, not the launcher's own folder.
-            StartInfo.FileName = System.Environment.CurrentDirectory + "\\Lottery Money Maker.exe";
+            // The program is found in the launcher's own folder.
+            StartInfo.FileName = Application.StartupPath + "\\Lottery Money Maker.exe";
             // The "runas" verb asks Windows for elevation, which only works with shell execute on;
             // refusing the prompt throws, and the catch swallows it.
             StartInfo.Verb = "runas";
