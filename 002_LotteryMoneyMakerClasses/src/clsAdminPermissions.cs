@@ -62,6 +62,7 @@ namespace Lottery_Money_Maker.Classes
                     newProcess.WaitForExit();
                     result = true;
                 }
+                newProcess.Dispose();
             }
             catch (System.ComponentModel.Win32Exception pn)
             {
