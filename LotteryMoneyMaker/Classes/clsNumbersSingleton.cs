@@ -7,7 +7,7 @@ namespace Lottery_Money_Maker.Classes
     /// GetInstance creates the instance lazily without locking, and the public constructor still
     /// allows other instances.
     /// </summary>
-    class clsNumbersSingleton : object
+    class clsNumbersSingleton
     {       //Singleton ~Class
         public clsNumbersSingleton()
         {
@@ -64,29 +64,24 @@ namespace Lottery_Money_Maker.Classes
 
         public ArrayList MakeNumbers()
         {
-            DateTime dt = DateTime.Now;
             // The seed is the clock's ticks, so draws in the same second still differ.
-            int iSeed = unchecked((int)dt.Ticks);
-            ArrayList al = new ArrayList();
-            long IntArySize = Convert.ToInt64(m_iAmt);
+            int iSeed = unchecked((int)DateTime.Now.Ticks);
             
             //if an xback number is indicated we cant go below one.
             if ((m_iMin == 0) && (m_iMax > 20))
             {
                 m_iMin = 1;
             }
-            al = BothBoundsRandoms(iSeed, Convert.ToDouble(m_iMin.ToString()), Convert.ToDouble(m_iMax.ToString()), IntArySize);
-
-            return al;
+            return BothBoundsRandoms(iSeed, m_iMin, m_iMax, m_iAmt);
         }
 
-        private ArrayList BothBoundsRandoms(int seed, double lower, double upper, long intArrySize)
+        private ArrayList BothBoundsRandoms(int seed, double lower, double upper, long arraySize)
         {
             Random random = new Random(seed);
             ArrayList al = new ArrayList();
-            string[] results = new string[intArrySize];
+            string[] results = new string[arraySize];
 
-            for (int i = 0; i < intArrySize; i++)
+            for (int i = 0; i < arraySize; i++)
             {
                 // Random.Next excludes its upper bound, so one is added to make iMax drawable.
                 results[i] = Convert.ToString(random.Next(Convert.ToInt32(lower), Convert.ToInt32(upper) + 1));
