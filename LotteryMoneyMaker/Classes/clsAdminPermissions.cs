@@ -64,11 +64,11 @@ namespace Lottery_Money_Maker.Classes
                 }
                 newProcess.Dispose();
             }
-            catch (System.ComponentModel.Win32Exception pn)
+            catch (System.ComponentModel.Win32Exception ex)
             {
                 // Declining the elevation prompt ends up here as a Win32Exception, so cancelling
                 // returns false.
-                MessageBox.Show(pn.Message);
+                MessageBox.Show(ex.Message);
                 result = false;
             }
             catch (Exception e)
